@@ -30,7 +30,9 @@ namespace VDUpgrade
 
             Text = LanguageFactory.TextCore.MsgCaption;
             _MessageLabel.Text = pMessage;
-            _MessageLabel.Height = _MessageLabel.Font.Height * Math.Max(pRowCnt, 1) + 8;
+            //-- pRowCnt rows, or more where long lines wrap.
+            int wrappedHeight = TextRenderer.MeasureText(pMessage, _MessageLabel.Font, new System.Drawing.Size(_MessageLabel.Width, 0), TextFormatFlags.WordBreak).Height;
+            _MessageLabel.Height = Math.Max(_MessageLabel.Font.Height * Math.Max(pRowCnt, 1), wrappedHeight) + 8;
             ClientSize = new System.Drawing.Size(ClientSize.Width, _MessageLabel.Bottom + _ButtonPanel.Height + 12);
 
             foreach (DialogResult_Enum result in GetButtons(pMsgType))

@@ -6,41 +6,37 @@ namespace VDUpgrade.Tests
 {
     public class ProgramTests
     {
-        private static void RunDel(string pVersionFile)
+        /// <summary>
+        /// Puts Bak.ex_ on the card stand-in, with or without its upgrade.ctl, runs the DEL command
+        /// as a user runs it, checks that the version file is gone and tells whether Bak.ex_ is left.
+        /// </summary>
+        private static bool DelLeavesTheOldManager(bool pCardHoldsCtl)
         {
-            using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Manager).Assembly.Location + "\" \"DEL|" + pVersionFile + "\"") { UseShellExecute = false }))
+            TestHelpers.ResetCard("06_VDUpgrade=1.0.1");
+            if (!pCardHoldsCtl) File.Delete(Path.Combine(TestHelpers.Card, Common.UpgradeCtl));
+            string old = Path.Combine(TestHelpers.Card, Common.ApplicationName_Old);
+            File.WriteAllText(old, "old manager");
+            string version = Path.GetTempFileName();
+
+            using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(Manager).Assembly.Location + "\" \"DEL|" + version + "\"") { UseShellExecute = false }))
             {
                 Assert.True(process.WaitForExit(60000));
             }
+
+            Assert.False(File.Exists(version));
+            return File.Exists(old);
         }
 
         [Fact]
         public void DelRemovesTheOldManagerFromTheCardAndTheVersionFile()
         {
-            TestHelpers.ResetCard("06_VDUpgrade=1.0.1");
-            string old = Path.Combine(TestHelpers.Card, Common.ApplicationName_Old);
-            File.WriteAllText(old, "old manager");
-            string version = Path.GetTempFileName();
-
-            RunDel(version);
-
-            Assert.False(File.Exists(old));
-            Assert.False(File.Exists(version));
+            Assert.False(DelLeavesTheOldManager(true));
         }
 
         [Fact]
         public void DelWithoutACardDeletesOnlyTheVersionFile()
         {
-            TestHelpers.ResetCard("");
-            File.Delete(Path.Combine(TestHelpers.Card, Common.UpgradeCtl));
-            string old = Path.Combine(TestHelpers.Card, Common.ApplicationName_Old);
-            File.WriteAllText(old, "old manager");
-            string version = Path.GetTempFileName();
-
-            RunDel(version);
-
-            Assert.True(File.Exists(old));
-            Assert.False(File.Exists(version));
+            Assert.True(DelLeavesTheOldManager(false));
         }
     }
 }
