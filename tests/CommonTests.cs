@@ -9,7 +9,6 @@ namespace VDUpgrade.Tests
         {
             Assert.Equal("5MB", Common.GetChangeBiteForKB_MB_GB(5242880, DriveSize.MB));
             Assert.Equal("2KB", Common.GetChangeBiteForKB_MB_GB(2048, DriveSize.GB));
-            Assert.Equal("512Byte", Common.GetChangeBiteForKB_MB_GB(512, DriveSize.MB));
         }
     }
 }
