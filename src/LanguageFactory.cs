@@ -401,19 +401,14 @@ namespace VDUpgrade
             get { return "Retry"; }
         }
 
-        /// <summary>
-        /// Exit returns "Close" and Close returns "Exit" here, while the Korean set keeps them the
-        /// other way round. Buttons bound to these members therefore show swapped labels between
-        /// the two languages.
-        /// </summary>
         public string Exit
         {
-            get { return "Close"; }
+            get { return "Exit"; }
         }
 
         public string Close
         {
-            get { return "Exit"; }
+            get { return "Close"; }
         }
 
         public string Complete
@@ -536,12 +531,9 @@ namespace VDUpgrade
             get { return "SD Card is not ready."; }
         }
 
-        /// <summary>
-        /// Returns the Korean sentence even in the English set, as FileCtlWrong does below.
-        /// </summary>
         public string FileCtlNotExistsOrFWNotFound
         {
-            get { return Common.UpgradeCtl + "파일이 없거나 F/W가 설치된 SD카드를 찾을수 없습니다."; }
+            get { return Common.UpgradeCtl + " file does not exist, or no SD card with the F/W installed was found."; }
         }
 
         /// <summary>
@@ -554,7 +546,7 @@ namespace VDUpgrade
 
         public string FileCtlWrong
         {
-            get { return Common.UpgradeCtl + "파일이 잘못되었습니다."; }
+            get { return Common.UpgradeCtl + " file is not correct."; }
         }
 
         public string ServerFileWrong

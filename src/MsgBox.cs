@@ -11,8 +11,7 @@ namespace VDUpgrade
 
         public static DialogResult_Enum Msg(MsgType_Enum pMsgType, string pMessage)
         {
-            // Any exception, including a null ParentForm, is reported as Exit. Callers cannot tell
-            // a failure from a user choosing Exit.
+            // Any exception, including a null ParentForm, is reported as None, a choice nobody made.
             try
             {
                 // Closes the first dialog that is already owned, so only one stays open over the
@@ -38,7 +37,7 @@ namespace VDUpgrade
             }
             catch
             {
-                return DialogResult_Enum.Exit;
+                return DialogResult_Enum.None;
             }
         }
 
@@ -64,12 +63,12 @@ namespace VDUpgrade
             }
             catch
             {
-                return DialogResult_Enum.Exit;
+                return DialogResult_Enum.None;
             }
         }
 
         /// <summary>
-        /// Accepts the row count and format but passes only the type and message to the dialog.
+        /// Shows pMessage put into the format string pFromat, over pRowCnt rows.
         /// </summary>
         public static DialogResult_Enum Msg(MsgType_Enum pMsgType, string pMessage, int pRowCnt, string pFromat)
         {
@@ -80,7 +79,7 @@ namespace VDUpgrade
                     ParentForm.OwnedForms[0].Close();
                 }
 
-                using (MsgBoxBase msg = new MsgBoxBase(pMsgType, pMessage))
+                using (MsgBoxBase msg = new MsgBoxBase(pMsgType, string.Format(pFromat, pMessage), pRowCnt))
                 {
                     Common.MouseDownUp = false;
                     msg.Owner = ParentForm;
@@ -93,7 +92,7 @@ namespace VDUpgrade
             }
             catch
             {
-                return DialogResult_Enum.Exit;
+                return DialogResult_Enum.None;
             }
         }
     }

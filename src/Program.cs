@@ -24,14 +24,13 @@ namespace VDUpgrade
                 statusInfo = args[0].ToString().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (statusInfo[0].Equals("DEL"))
                 {
-                    // If no card is found this returns an empty string, so the path becomes
-                    // relative. The existence check then fails and nothing is deleted.
+                    // If no card is found this returns an empty string, and nothing is deleted.
                     String pDrive = SDDriveInfo.Info.SearchSDDrive(Common.UpgradeCtl);
 
                     //-- SD Card 에 .. 가 있을 경우 삭제한다..
                     String pDriveApp = pDrive + @"\" + Common.SdCardFolderName + @"\" + Common.ApplicationName_Old;
 
-                    if (File.Exists(pDriveApp))
+                    if (!pDrive.Equals("") && File.Exists(pDriveApp))
                         File.Delete(pDriveApp);
                 }
                 //-- VDUpgradeVer 텍스트 파일 삭제..

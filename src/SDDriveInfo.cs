@@ -124,9 +124,9 @@ namespace VDUpgrade
 
             for (int i = 0; i < fileList.Length; i++)
             {
-                // Compares with Attributes for equality, so a directory that has extra attributes
-                // set still passes this test. The name comparison ignores case.
-                if ((fileList[i].Attributes != FileAttributes.Directory) && (string.Compare(fileList[i].Name, pFindFileName, true) == 0))
+                // Skips directories, whatever other attributes they have. The name comparison
+                // ignores case.
+                if (((fileList[i].Attributes & FileAttributes.Directory) != FileAttributes.Directory) && (string.Compare(fileList[i].Name, pFindFileName, true) == 0))
                 {
                     return pDrivePath;
                 }
