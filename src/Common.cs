@@ -65,7 +65,7 @@ namespace VDUpgrade
             int index = 0;
             while (value >= 1024)
             {
-                value = GetIntegerOfDecimal(value);
+                value = GetValueInNextUnit(value);
                 index++;
 
                 // The DriveSize.Byte value has no case here, so a Byte request keeps dividing
@@ -103,7 +103,7 @@ namespace VDUpgrade
         /// Zero is returned directly. Any other value is divided by 1024, and the fraction is kept
         /// because decimal division is not rounded to an integer.
         /// </summary>
-        public static decimal GetIntegerOfDecimal(decimal value)
+        public static decimal GetValueInNextUnit(decimal value)
         {
             if (value != 0)
                 return value / 1024;
