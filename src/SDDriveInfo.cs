@@ -91,7 +91,7 @@ namespace VDUpgrade
         /// <returns></returns>
         private ArrayList GetDrives()
         {
-            ArrayList _SD = new ArrayList();
+            ArrayList removableDrives = new ArrayList();
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             for (int i = 0; i < allDrives.Length; i++)
             {
@@ -101,11 +101,11 @@ namespace VDUpgrade
                     // removable.
                     if (allDrives[i].DriveType == DriveType.Removable || allDrives[i].DriveType == DriveType.Unknown)
                     {
-                        _SD.Add(allDrives[i].Name);
+                        removableDrives.Add(allDrives[i].Name);
                     }
                 }
             }
-            return _SD;
+            return removableDrives;
         }
 
         /// <summary>
@@ -163,16 +163,14 @@ namespace VDUpgrade
                 return null;
             }
 
-            FileSystemInfo[] infos = null;
             try
             {
-                infos = dInfo.GetFileSystemInfos();
+                return dInfo.GetFileSystemInfos();
             }
             catch
             {
                 return null;
             }
-            return infos;
         }
     }
 }
