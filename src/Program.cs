@@ -21,17 +21,17 @@ namespace VDUpgrade
             {
                 // The argument has the form "DEL|path". The first field selects the card cleanup,
                 // and the optional second field names a version file to delete.
-                statusInfo = args[0].ToString().Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                statusInfo = args[0].Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (statusInfo[0].Equals("DEL"))
                 {
                     // If no card is found this returns an empty string, and nothing is deleted.
-                    String pDrive = SDDriveInfo.Info.SearchSDDrive(Common.UpgradeCtl);
+                    String drive = SDDriveInfo.Info.SearchSDDrive(Common.UpgradeCtl);
 
                     //-- SD Card 에 .. 가 있을 경우 삭제한다..
-                    String pDriveApp = pDrive + @"\" + Common.SdCardFolderName + @"\" + Common.ApplicationName_Old;
+                    String oldApplicationPath = drive + @"\" + Common.SdCardFolderName + @"\" + Common.ApplicationName_Old;
 
-                    if (!pDrive.Equals("") && File.Exists(pDriveApp))
-                        File.Delete(pDriveApp);
+                    if (!drive.Equals("") && File.Exists(oldApplicationPath))
+                        File.Delete(oldApplicationPath);
                 }
                 //-- VDUpgradeVer 텍스트 파일 삭제..
                 if ((statusInfo.Length > 1) && File.Exists(statusInfo[1]))
