@@ -705,15 +705,15 @@ namespace VDUpgrade
             {
                 switch (_KindOfLanguage)
                 {
-                    case 1:
+                    case (int)KindOfLanguageEnum.Korea:
                         return KindOfLanguageEnum.Korea;
-                    case 2:
+                    case (int)KindOfLanguageEnum.English:
                         return KindOfLanguageEnum.English;
-                    case 3:
+                    case (int)KindOfLanguageEnum.Japan:
                         return KindOfLanguageEnum.Japan;
-                    case 4:
+                    case (int)KindOfLanguageEnum.China:
                         return KindOfLanguageEnum.China;
-                    case 0:
+                    case (int)KindOfLanguageEnum.Default:
                         return KindOfLanguageEnum.English;
                     default:
                         return KindOfLanguageEnum.English;
@@ -740,13 +740,13 @@ namespace VDUpgrade
                 {
                     switch (_KindOfLanguage)
                     {
-                        case 1:
+                        case (int)KindOfLanguageEnum.Korea:
                             _TextCore = Text_Korea.GetText;
                             break;
-                        case 2:
+                        case (int)KindOfLanguageEnum.English:
                             _TextCore = Text_English.GetText;
                             break;
-                        case 0:
+                        case (int)KindOfLanguageEnum.Default:
                             _TextCore = Text_Korea.GetText;
                             break;
                         default :

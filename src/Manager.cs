@@ -46,7 +46,7 @@ namespace VDUpgrade
         public Manager()
         {
             //-- The language is chosen before any text is read.
-            LanguageFactory.KindOfLanguage = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ko" ? 1 : 2;
+            LanguageFactory.KindOfLanguage = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName == "ko" ? (int)KindOfLanguageEnum.Korea : (int)KindOfLanguageEnum.English;
 
             InitializeComponent();
 
